@@ -4,6 +4,28 @@ using System.Drawing;
 namespace EDS
 {
     /// <summary>
+    /// Device types by address-map slot: slot i is type 2^i. eDT_Last is returned for an address
+    /// in no slot.
+    /// </summary>
+    public enum enDeviceType : uint
+    {
+        eDT_Undefined = 1,
+        eDT_DeviceConfig = 2,
+        eDT_EdsStorage = 4,
+        eDT_OsCmdAndPrompt = 8,
+        eDT_Modular = 16,
+        eDT_Emergency = 32,
+        eDT_ServerSDO = 64,
+        eDT_ClientSDO = 128,
+        eDT_RPDO_COMM = 256,
+        eDT_RPDO_MAP = 512,
+        eDT_TPDO_COMM = 1024,
+        eDT_TPDO_MAP = 2048,
+        eDT_MuxPDO = 4096,
+        eDT_Last = 8192
+    }
+
+    /// <summary>
     /// Classifies CANopen object indices by area and by sub-range. Map slot i corresponds to device
     /// type 2^i.
     /// </summary>

@@ -4,6 +4,16 @@ using System.Windows.Forms;
 
 namespace EDS
 {
+    public delegate void EdsLoadFinishHandler();
+    public delegate void EdsObjectLoadedHandler(clsEdsObject pEdsObj);
+
+    public enum enObjectFamilies
+    {
+        eOF_MandatoryObjects,
+        eOF_ManufacturerObjects,
+        eOF_OptionalObjects
+    }
+
     /// <summary>
     /// Before ReadAttributes is called, Attributes must be set. Load iterates the array.
     /// </summary>

@@ -4,6 +4,24 @@ using System.Windows.Forms;
 
 namespace EDS
 {
+    public delegate void NotFoundNotifier(string pFindWhat);
+
+    public enum enSearchType
+    {
+        eST_Address,
+        eST_TextualNoCase,
+        eST_TextualCaseSensitive
+    }
+
+    /// <summary>
+    /// A find query. It is copied by value, so frmFind edits its own copy.
+    /// </summary>
+    public struct FindParams
+    {
+        public enSearchType SearchType;
+        public string FindWhat;
+    }
+
     /// <summary>
     /// Runs find and find-next over a tree whose node Tags hold clsEdsObject. The search settings
     /// are kept between calls, so find-next reuses the last query.
