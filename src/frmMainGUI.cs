@@ -182,8 +182,8 @@ namespace EDS
         }
 
         /// <summary>
-        /// When the filter lets no object through, the tree stays empty and the filter indicator is
-        /// not updated.
+        /// When the filter lets no object through, the tree stays empty; the filter indicator is
+        /// updated either way.
         /// </summary>
         private void prvDisplayObjects()
         {
@@ -221,8 +221,8 @@ namespace EDS
                         break;
                     }
                 }
-                stripFilterNotifier.Visible = !_currFilter.AllEnabled;
             }
+            stripFilterNotifier.Visible = !_currFilter.AllEnabled;
         }
 
         private void mnuOpen_Click(object sender, EventArgs e)
