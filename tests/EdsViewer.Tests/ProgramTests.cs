@@ -47,6 +47,19 @@ namespace EDS.Tests
                 .Select(m => Ui.Get<ToolStripMenuItem>(pFrm, m).Enabled).ToArray();
         }
 
+        /// <summary>
+        /// Answers the Find dialog: search type pOption, text pFindWhat, then Find.
+        /// </summary>
+        static void AnswerFind(string pOption, string pFindWhat)
+        {
+            Ui.Answer<frmFind>(dlg =>
+            {
+                Ui.Get<RadioButton>(dlg, pOption).Checked = true;
+                Ui.Get<TextBox>(dlg, "txtSearchWhat").Text = pFindWhat;
+                Ui.Click(dlg, "btnOK");
+            });
+        }
+
         [Fact]
         public void StartOpensTheCommandLineFileOnceAndWithoutOneStaysEmpty()
         {
@@ -172,16 +185,11 @@ namespace EDS.Tests
             {
                 using (frmMainGUI frm = Start(EdsFiles.Sample))
                 {
-                    Ui.Answer<frmFind>(dlg => { Ui.Get<TextBox>(dlg, "txtSearchWhat").Text = "1a00"; Ui.Click(dlg, "btnOK"); });
+                    AnswerFind("optAddress", "1a00");
                     Ui.Click(frm, "mnuBtnFind");
                     Assert.Same(Node(frm, "1A00"), Selected(frm));
 
-                    Ui.Answer<frmFind>(dlg =>
-                    {
-                        Ui.Get<RadioButton>(dlg, "optTextual").Checked = true;
-                        Ui.Get<TextBox>(dlg, "txtSearchWhat").Text = "vendor";
-                        Ui.Click(dlg, "btnOK");
-                    });
+                    AnswerFind("optTextual", "vendor");
                     Ui.Click(frm, "mnuBtnFind");
                     Assert.Same(Node(frm, "2000"), Selected(frm));
 
@@ -202,12 +210,7 @@ namespace EDS.Tests
             {
                 using (frmMainGUI frm = Start(EdsFiles.Sample))
                 {
-                    Ui.Answer<frmFind>(dlg =>
-                    {
-                        Ui.Get<RadioButton>(dlg, "optTextual").Checked = true;
-                        Ui.Get<TextBox>(dlg, "txtSearchWhat").Text = "parameter";
-                        Ui.Click(dlg, "btnOK");
-                    });
+                    AnswerFind("optTextual", "parameter");
                     Ui.Click(frm, "mnuBtnFindAgain");
                     Assert.Same(Node(frm, "1800"), Selected(frm));
 
