@@ -92,9 +92,9 @@ int GetPrivateProfileInt(const char *pSection, const char *pKey, int pDefault, c
         bNegative = (*pText++ == '-');
 
     if (pText[0] == '0' && (pText[1] == 'x' || pText[1] == 'X'))
-        nResult = (unsigned int)strtoul(pText + 2, NULL, 16);
+        nResult = isxdigit((unsigned char)pText[2]) ? (unsigned int)strtoul(pText + 2, NULL, 16) : 0;
     else
-        nResult = (unsigned int)strtoul(pText, NULL, 10);
+        nResult = isdigit((unsigned char)pText[0]) ? (unsigned int)strtoul(pText, NULL, 10) : 0;
 
     return bNegative ? -(int)nResult : (int)nResult;
 }
