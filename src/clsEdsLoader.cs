@@ -304,13 +304,13 @@ namespace EDS
         }
 
         /// <summary>
-        /// The same rules apply to [DeviceInfo]: 21 slots, indices 0 to 20.
+        /// The same rules apply to [DeviceInfo]: 22 slots, indices 0 to 21.
         /// </summary>
         Field[] prvCreateDeviceAttrFields()
         {
             Field[] pattrs;
 
-            pattrs = new Field[21];
+            pattrs = new Field[22];
 
             for (int i = 0; i < pattrs.Length; i++)
             {
@@ -338,6 +338,7 @@ namespace EDS
             pattrs[18].Name = "NrOfRXPDO";
             pattrs[19].Name = "LSS_Supported";
             pattrs[20].Name = "GroupMessaging";
+            pattrs[21].Name = "NrOfTXPDO";
             return pattrs;
         }
 

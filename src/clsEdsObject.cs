@@ -123,7 +123,7 @@ namespace EDS
 
         public string PDOmapping
         {
-            get { return _dwPdoMapping != 0 ? "Y" : "N"; }           
+            get { return (_dwPdoMapping != 0 && _dwPdoMapping != UNDEFINED_UINT_VALUE) ? "Y" : "N"; }           
         }
 
         public uint Address
@@ -361,7 +361,7 @@ namespace EDS
 
         public static bool operator <(clsEdsObject o1, clsEdsObject o2)
         {
-            return !(o1 > o2);
+            return o2 > o1;
         }
 
         public static bool operator ==(clsEdsObject o1, clsEdsObject o2)
@@ -413,7 +413,7 @@ namespace EDS
         /// <returns>A hash code for the current Object.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Address.GetHashCode();
         }                
 
         /// <summary>

@@ -108,12 +108,17 @@ namespace EDS
                 {
                     if(!_bStartFound)
                     {
-                        // The start node is recognised by Address, not by reference. Sub-entries
-                        // report their parent's Address, so the first node in tree order with that
-                        // Address ends the skip.
-                        _bStartFound = (nodeObj.Address == _startFrom.Address);
+                        // The start node is recognised by reference, not by Address: sub-entries
+                        // report their parent's Address. The start node itself is not tested, but
+                        // the nodes under it come after it and are searched.
+                        _bStartFound = ReferenceEquals(nodeObj, _startFrom);
                         if (_bStartFound)
+                        {
+                            TreeNode childNode = prvFindTreeNode(node.Nodes);
+                            if (childNode != null)
+                                return childNode;
                             continue;
+                        }
                     }
 
                     switch(_findParams.SearchType)

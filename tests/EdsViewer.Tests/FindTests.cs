@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -53,6 +54,14 @@ namespace EDS.Tests
             Assert.Same(_nodes[0x1800], FindNext(enSearchType.eST_TextualNoCase, "parameter", _nodes[0x1000]));
             Assert.Same(_nodes[0x1A00], FindNext(enSearchType.eST_TextualNoCase, "parameter", _nodes[0x1800]));
             Assert.Null(FindNext(enSearchType.eST_TextualNoCase, "parameter", _nodes[0x1A00]));
+
+            // With sub-entry nodes under 0x1018, find-next from the object searches its entries,
+            // and from an entry goes on after that entry, not after its parent.
+            TreeNode[] subs = ((clsEdsObject)_nodes[0x1018].Tag).GetSubObjects(new clsIniFileUtil(EdsFiles.Sample))
+                .Select(sub => new TreeNode(sub.ParamName) { Tag = sub }).ToArray();
+            _nodes[0x1018].Nodes.AddRange(subs);
+            Assert.Same(subs[1], FindNext(enSearchType.eST_TextualNoCase, "vendor", _nodes[0x1018]));
+            Assert.Same(_nodes[0x2000], FindNext(enSearchType.eST_TextualNoCase, "vendor", subs[1]));
         }
 
         [Fact]

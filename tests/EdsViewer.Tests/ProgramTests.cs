@@ -123,6 +123,8 @@ namespace EDS.Tests
                     SplitContainer split = Ui.Get<SplitContainer>(frm, "splitObjView");
                     Assert.Same(Node(frm, "1000"), tree.SelectedNode);
                     Assert.Equal("Device Profile Number = 0x191", Rows(list).Single()[10]);
+                    // 0x1000 has no PDOMapping key, so it is not mappable.
+                    Assert.Equal("N", Rows(list).Single()[8]);
                     Assert.False(split.Panel2Collapsed);
 
                     tree.SelectedNode = Node(frm, "1018");
@@ -243,7 +245,8 @@ namespace EDS.Tests
                     Ui.Answer(read);
                     Ui.Click(frm, "mnuBtnDevInfo");
                     Assert.Equal("Device Attributes", title);
-                    Assert.Equal(21, rows.Length);
+                    Assert.Equal(22, rows.Length);
+                    Assert.Contains(new[] { "NrOfTXPDO  ", "1" }, rows);
                     Assert.Contains(new[] { "OrderCode  ", "MISSING" }, rows);
                     Assert.Contains(new[] { "ProductName  ", "Sample IO" }, rows);
                 }
