@@ -85,7 +85,7 @@ namespace EDS
         /// <summary>
         /// No upper bound, so every index from 0x6000 upward counts as standard.
         /// </summary>
-        public static bool IsStndardProfile(uint pAddress)
+        public static bool IsStandardProfile(uint pAddress)
         {
             if (pAddress >= PROFILE_AREA_START_STANDARD)
             {

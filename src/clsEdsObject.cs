@@ -302,7 +302,7 @@ namespace EDS
         }
         #endregion
 
-        #region IDisposible
+        #region IDisposable
 
         /// <summary>
         /// Only empties the sub-object list; this class holds no unmanaged resources.
@@ -562,7 +562,7 @@ namespace EDS
             }
             else if (targetedObject >= 0x1800 && targetedObject < (0x1800 + 512) )
             {
-                return prvTPdoCommetails();
+                return prvTPdoCommDetails();
             }
             else if (targetedObject >= 0x1A00 && targetedObject < (0x1A00 + 512))
             {
@@ -860,7 +860,7 @@ namespace EDS
             return "";
         }
 
-        private string prvTPdoCommetails()
+        private string prvTPdoCommDetails()
         {
             return "";
         }

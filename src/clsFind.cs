@@ -65,9 +65,9 @@ namespace EDS
             return null;
         }
 
-        public TreeNode FindNextTreeNode(TreeNodeCollection pSearchIn, TreeNode pStartForm)
+        public TreeNode FindNextTreeNode(TreeNodeCollection pSearchIn, TreeNode pStartFrom)
         {
-            _startFrom = pStartForm.Tag as clsEdsObject;
+            _startFrom = pStartFrom.Tag as clsEdsObject;
             // Nodes are skipped until the start node is reached. If the start node's Tag is not a
             // clsEdsObject, matching begins at the top of the tree.
             _bStartFound = (_startFrom == null);

@@ -93,7 +93,7 @@ namespace EDS
                     }
                     trvObjects.Nodes[TREE_KEY_MANU_PROF].Nodes.Add(treeObj);
                 }
-                else if (clsCANopenAddressMap.IsStndardProfile(pObject.Address))
+                else if (clsCANopenAddressMap.IsStandardProfile(pObject.Address))
                 {
                     if (!trvObjects.Nodes[TREE_KEY_STND_PROF].IsExpanded)
                     {
@@ -205,7 +205,7 @@ namespace EDS
                     {
                         trvObjects.Nodes[TREE_KEY_MANU_PROF].Nodes.Add(treeObj);
                     }
-                    else if (clsCANopenAddressMap.IsStndardProfile(edsObj.Address))
+                    else if (clsCANopenAddressMap.IsStandardProfile(edsObj.Address))
                     {
                         trvObjects.Nodes[TREE_KEY_STND_PROF].Nodes.Add(treeObj);
                     }

@@ -13,9 +13,9 @@ namespace EDS.Tests
             Assert.False(clsCANopenAddressMap.IsManufacturerProfile(0x1FFF));
             Assert.True(clsCANopenAddressMap.IsManufacturerProfile(0x2000));
             Assert.True(clsCANopenAddressMap.IsManufacturerProfile(0x5FFF));
-            Assert.False(clsCANopenAddressMap.IsStndardProfile(0x5FFF));
-            Assert.True(clsCANopenAddressMap.IsStndardProfile(0x6000));
-            Assert.True(clsCANopenAddressMap.IsStndardProfile(0xFFFF));
+            Assert.False(clsCANopenAddressMap.IsStandardProfile(0x5FFF));
+            Assert.True(clsCANopenAddressMap.IsStandardProfile(0x6000));
+            Assert.True(clsCANopenAddressMap.IsStandardProfile(0xFFFF));
         }
 
         [Fact]
