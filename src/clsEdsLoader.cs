@@ -280,27 +280,27 @@ namespace EDS
         /// </summary>
         Field[] prvCreateFileAttrFields()
         {
-            Field[] pattrs;
+            Field[] attrs;
 
-            pattrs = new Field[11];
+            attrs = new Field[11];
 
-            for (int i = 0; i < pattrs.Length; i++)
+            for (int i = 0; i < attrs.Length; i++)
             {
-                pattrs[i] = new Field();
+                attrs[i] = new Field();
             }
 
-            pattrs[0].Name = "FileName";
-            pattrs[1].Name = "FileVersion";
-            pattrs[2].Name = "FileRevision";
-            pattrs[3].Name = "EDSVersion";
-            pattrs[4].Name = "Description";
-            pattrs[5].Name = "CreatedBy";
-            pattrs[6].Name = "CreationTime";
-            pattrs[7].Name = "CreationDate";
-            pattrs[8].Name = "ModifiedBy";
-            pattrs[9].Name = "ModificationTime";
-            pattrs[10].Name = "ModificationDate";
-            return pattrs;
+            attrs[0].Name = "FileName";
+            attrs[1].Name = "FileVersion";
+            attrs[2].Name = "FileRevision";
+            attrs[3].Name = "EDSVersion";
+            attrs[4].Name = "Description";
+            attrs[5].Name = "CreatedBy";
+            attrs[6].Name = "CreationTime";
+            attrs[7].Name = "CreationDate";
+            attrs[8].Name = "ModifiedBy";
+            attrs[9].Name = "ModificationTime";
+            attrs[10].Name = "ModificationDate";
+            return attrs;
         }
 
         /// <summary>
@@ -308,38 +308,38 @@ namespace EDS
         /// </summary>
         Field[] prvCreateDeviceAttrFields()
         {
-            Field[] pattrs;
+            Field[] attrs;
 
-            pattrs = new Field[22];
+            attrs = new Field[22];
 
-            for (int i = 0; i < pattrs.Length; i++)
+            for (int i = 0; i < attrs.Length; i++)
             {
-                pattrs[i] = new Field();
+                attrs[i] = new Field();
             }
 
-            pattrs[0].Name = "VendorNumber";
-            pattrs[1].Name = "ProductNumber";
-            pattrs[2].Name = "RevisionNumber";
-            pattrs[3].Name = "OrderCode";
-            pattrs[4].Name = "BaudRate_10";
-            pattrs[5].Name = "BaudRate_20";
-            pattrs[6].Name = "BaudRate_50";
-            pattrs[7].Name = "BaudRate_125";
-            pattrs[8].Name = "BaudRate_250";
-            pattrs[9].Name = "BaudRate_500";
-            pattrs[10].Name = "BaudRate_800";
-            pattrs[11].Name = "BaudRate_1000";
-            pattrs[12].Name = "SimpleBootUpMaster";
-            pattrs[13].Name = "SimpleBootUpSlave";
-            pattrs[14].Name = "Granularity";
-            pattrs[15].Name = "DynamicChannelsSupported";
-            pattrs[16].Name = "VendorName";
-            pattrs[17].Name = "ProductName";
-            pattrs[18].Name = "NrOfRXPDO";
-            pattrs[19].Name = "LSS_Supported";
-            pattrs[20].Name = "GroupMessaging";
-            pattrs[21].Name = "NrOfTXPDO";
-            return pattrs;
+            attrs[0].Name = "VendorNumber";
+            attrs[1].Name = "ProductNumber";
+            attrs[2].Name = "RevisionNumber";
+            attrs[3].Name = "OrderCode";
+            attrs[4].Name = "BaudRate_10";
+            attrs[5].Name = "BaudRate_20";
+            attrs[6].Name = "BaudRate_50";
+            attrs[7].Name = "BaudRate_125";
+            attrs[8].Name = "BaudRate_250";
+            attrs[9].Name = "BaudRate_500";
+            attrs[10].Name = "BaudRate_800";
+            attrs[11].Name = "BaudRate_1000";
+            attrs[12].Name = "SimpleBootUpMaster";
+            attrs[13].Name = "SimpleBootUpSlave";
+            attrs[14].Name = "Granularity";
+            attrs[15].Name = "DynamicChannelsSupported";
+            attrs[16].Name = "VendorName";
+            attrs[17].Name = "ProductName";
+            attrs[18].Name = "NrOfRXPDO";
+            attrs[19].Name = "LSS_Supported";
+            attrs[20].Name = "GroupMessaging";
+            attrs[21].Name = "NrOfTXPDO";
+            return attrs;
         }
 
         /// <summary>

@@ -148,9 +148,9 @@ namespace EDS
 
                 if(node.Nodes.Count > 0)
                 {
-                    TreeNode bfinNode = prvFindTreeNode(node.Nodes);
-                    if (bfinNode != null)
-                        return bfinNode;
+                    TreeNode foundNode = prvFindTreeNode(node.Nodes);
+                    if (foundNode != null)
+                        return foundNode;
                 }
             }
 

@@ -13,7 +13,7 @@ namespace EDS
         /// One buffer is shared by every instance. ReadString copies it to a string before
         /// returning.
         /// </summary>
-        private static StringBuilder _StrBu = new StringBuilder(255);
+        private static StringBuilder _buffer = new StringBuilder(255);
 
         [DllImport("kernel32.dll")]
         private static extern long WritePrivateProfileString(string Section, string Key, string Value, string FilePath);
@@ -33,8 +33,8 @@ namespace EDS
         {
             // Values longer than 254 characters are cut off, because the buffer holds 255
             // including the terminator. A missing key yields Default.
-            GetPrivateProfileString(Section, Key, Default, _StrBu, 255, _fileName);
-            return _StrBu.ToString();
+            GetPrivateProfileString(Section, Key, Default, _buffer, 255, _fileName);
+            return _buffer.ToString();
         }
 
         public int ReadInt(string Section, string Key, int Default)

@@ -61,15 +61,15 @@ namespace EDS
         /// </summary>
         public override string ToString()
         {
-            StringBuilder pBuilder = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
 
             foreach (Field field in _fields)
             {
-                pBuilder.Append(field.Name + ": " + field.Value + '\n');
+                builder.Append(field.Name + ": " + field.Value + '\n');
             }
-            pBuilder.Remove(pBuilder.Length - 1, 1); //remove last '\n' symbol
+            builder.Remove(builder.Length - 1, 1); //remove last '\n' symbol
 
-            return pBuilder.ToString();
+            return builder.ToString();
         }
     }
 }

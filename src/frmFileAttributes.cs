@@ -97,12 +97,12 @@ namespace EDS
             lsvAttributes.Items.Clear();
             // One array is reused across all rows, because each ListViewItem takes the strings as
             // its own subitems.
-            string[] pItems = new string[2];
+            string[] items = new string[2];
             foreach (Field attr in pAttributes.Fields)
             {
-                pItems[0] = attr.Name + "  ";
-                pItems[1] = attr.Value;
-                lsvAttributes.Items.Add(new ListViewItem(pItems));
+                items[0] = attr.Name + "  ";
+                items[1] = attr.Value;
+                lsvAttributes.Items.Add(new ListViewItem(items));
             }
 
             // This runs after the rows are filled, since resizing considers the current contents.

@@ -392,7 +392,7 @@ namespace EDS
             clsEdsObject eo = _nodeToDisplay.Tag as clsEdsObject;
             lstObjDetails.Items.Clear();
             ListViewItem itm;
-            int rvwTmpRow = 0;
+            int rowIndex = 0;
             if (eo.NumOfSubObjects > 0)
             {
                 lstObjDetails.Groups[0].Header = "EDS Object: " + eo.PropsForDisplay[0];
@@ -404,8 +404,8 @@ namespace EDS
                     itm.Group = lstObjDetails.Groups[0];
                     // Even rows take ROW_COLOR and odd rows take Linen: row 0 is grey, row 1 is
                     // Linen, row 2 is grey.
-                    itm.BackColor = ((rvwTmpRow & 1) == 0) ? ROW_COLOR : ROW_COLOR_ALT;
-                    rvwTmpRow++;
+                    itm.BackColor = ((rowIndex & 1) == 0) ? ROW_COLOR : ROW_COLOR_ALT;
+                    rowIndex++;
                     if (idx == subIdx)
                     {
                         itm.Selected = true;
@@ -422,7 +422,7 @@ namespace EDS
                 lstObjDetails.Items.Add(itm);
             }
             // Resets the stripe counter so the mapping group also starts on the grey row colour.
-            rvwTmpRow = 0;
+            rowIndex = 0;
             if (_currFilter.Pass(eo.MapObject))
             {
                 if (eo.MapObject.NumOfSubObjects > 0)
@@ -432,8 +432,8 @@ namespace EDS
                     {
                         itm = prvCreateListItemOfEdsObj(mapSubObj);
                         itm.Group = lstObjDetails.Groups[1];
-                        itm.BackColor = ((rvwTmpRow & 1) == 0) ? ROW_COLOR : ROW_COLOR_ALT;
-                        rvwTmpRow++;
+                        itm.BackColor = ((rowIndex & 1) == 0) ? ROW_COLOR : ROW_COLOR_ALT;
+                        rowIndex++;
                         lstObjDetails.Items.Add(itm);
                     }
                 }
@@ -453,11 +453,11 @@ namespace EDS
             // Records whether the picture pane was empty before this object. The splitter is
             // placed only when the pane first opens, so a position the user dragged is kept while
             // moving between objects that have pictures.
-            bool grapUtilyIsclean = (null == pnlDetails.BackgroundImage);
+            bool pictureWasEmpty = (null == pnlDetails.BackgroundImage);
             pnlDetails.BackgroundImage = clsEdsObjDetailsRetriever.DetailsImageFor(eo.Address);
             if (pnlDetails.BackgroundImage != null)
             {
-                if (grapUtilyIsclean)
+                if (pictureWasEmpty)
                 {
                     splitObjView.Panel2Collapsed = false;
                     // Gives the list two thirds of the height; with a height of 427 the splitter
