@@ -259,7 +259,7 @@ namespace EDS
             // count. The first object with the computed address wins.
             foreach (clsEdsObject obj in _edsObjects)
             {
-                nMappedAddr = (uint)clsCANopenAddressMap.MapObjectAddress(obj.Address);
+                nMappedAddr = clsCANopenAddressMap.MapObjectAddress(obj.Address);
                 if (nMappedAddr > 0)
                 {
                     foreach (clsEdsObject obj2 in _edsObjects)

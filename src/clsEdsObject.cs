@@ -54,7 +54,7 @@ namespace EDS
             _iNumOfSubObjects = 0;
             _dwObjectType = UNDEFINED_UINT_VALUE;
             _iLimitHigh = UNDEFINED_INT_VALUE;
-            _iLimitHigh = UNDEFINED_INT_VALUE;
+            _iLimitLow = UNDEFINED_INT_VALUE;
             _dwFlags = 0;
             _dwDataType = UNDEFINED_UINT_VALUE;
             _dwPdoMapping = UNDEFINED_UINT_VALUE;
@@ -387,19 +387,13 @@ namespace EDS
 
         public override bool Equals(Object obj)
         {
-           object thisObj  = this;
-           object thisObj2 = obj;
-
-            if (thisObj == null && thisObj2 == null)
-                return true;
-
-            if (thisObj != null && thisObj2 != null)
+            if (obj != null)
             {
-                clsEdsObject pObjToCompare = obj as clsEdsObject;
-                if (pObjToCompare == null)
+                clsEdsObject objToCompare = obj as clsEdsObject;
+                if (objToCompare == null)
                     return false;
 
-                return  this.Address == pObjToCompare.Address;
+                return this.Address == objToCompare.Address;
             }
 
             return false;

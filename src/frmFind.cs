@@ -250,7 +250,7 @@ namespace EDS
                 {
                     // The parse only tests validity. It throws on non-hex characters or values
                     // above FFFFFFFF, and it accepts an optional "0x" prefix.
-                    UInt32 nVal = Convert.ToUInt32(txtSearchWhat.Text, 16);
+                    Convert.ToUInt32(txtSearchWhat.Text, 16);
                 }
                 catch
                 {
